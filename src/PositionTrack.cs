@@ -1,0 +1,39 @@
+using UnityEngine;
+
+/// <summary>
+/// A single tracker kept across scene loads that carries the travel target into the next scene.
+/// </summary>
+public class PositionTrack : MonoBehaviour
+{
+    
+
+    public static PositionTrack instance = null;
+
+    public string GoingWhere;
+    public int WhichDecade;
+    public float LookWhere;
+
+    
+
+    private void Awake()
+    {
+        if (instance == null)
+        {
+            DontDestroyOnLoad(gameObject);
+            instance = this;
+        }
+        else if(instance != null)
+        {
+            // Duplicates from scenes loaded later are removed, but the lines below still run on
+            // them first.
+            Destroy(gameObject);
+ 
+        }
+
+        // Applies to the first instance only, giving the starting point: Position1, 1880, looking
+        // at 90 degrees.
+        GoingWhere = "Position1";
+        WhichDecade = 1880;
+        LookWhere = 90;
+    }
+}
