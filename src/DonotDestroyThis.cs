@@ -1,13 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// The method name is lowercase, so Unity never calls it as Awake and this object is not kept
-/// between scenes.
+/// Keeps this object (such as BGMUSIC) between scenes.
 /// </summary>
 public class DonotDestroyThis : MonoBehaviour
 {
     
-    private void awake()
+    private void Awake()
     {
         DontDestroyOnLoad(gameObject);
     }

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Playsound deactivates the BGMUSIC object and Playsound2 activates it, whatever their names
-/// suggest.
+/// Playsound deactivates the BGMUSIC object and Playsound2 activates that same object again,
+/// whatever their names suggest.
 /// </summary>
 public class FindBackground : MonoBehaviour
 {
@@ -23,7 +23,7 @@ public class FindBackground : MonoBehaviour
 
     public void Playsound2()
     {
-        Music = GameObject.FindGameObjectWithTag("BGMUSIC");
+        // A switched-off object can't be found by its tag, so the one Playsound found is reused.
         Music.SetActive(true);
     }
 

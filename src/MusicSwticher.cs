@@ -42,15 +42,10 @@ public class MusicSwticher : MonoBehaviour
             Music.GetComponent<MusicControl>().Music1950s();
         }
 
-        // This final pair always issues a transition. The last TransitionTo call is the one the
-        // mixer heads toward.
+        // The last TransitionTo call is the one the mixer heads toward.
         if (MusicNull == true)
         {
             Music.GetComponent<MusicControl>().MusicNull();
-        }
-        else
-        {
-            Music.GetComponent<MusicControl>().MusicBackground();
         }
     }
 }

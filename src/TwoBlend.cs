@@ -32,15 +32,15 @@ public class TwoBlend : MonoBehaviour
     }
 
     /// <summary>
-    /// Fades back only from exactly 0, so a half-finished fade makes this call do nothing.
+    /// Fades back only from exactly 1, so a half-finished fade makes this call do nothing.
     /// </summary>
     public void FadingSky2()
     {
-        if (Sky == 1)
+        if (Sky == 0)
         {
             return;
         }
-        if (Sky == 0)
+        if (Sky == 1)
         {
             StartCoroutine(FadeSky(1f, 0f, Duration));
         }

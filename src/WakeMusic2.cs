@@ -10,7 +10,7 @@ public class WakeMusic2 : MonoBehaviour
 
 
 
-    private void OntriggerEnter(Collider other)
+    private void OnTriggerEnter(Collider other)
     {
         Music = GameObject.FindGameObjectWithTag("BGMUSIC");
         Music.GetComponent<MusicControl>().MusicNull();
