@@ -12,8 +12,6 @@ public static class Program
 {
     public static void Main()
     {
-        Engine.Reset();
-        PositionTrack.instance = null;
         Scenes.Fill();
 
         SceneManager.LoadScene(0);
@@ -51,15 +49,18 @@ public static class Program
 /// </summary>
 public static class Scenes
 {
+    // A fresh engine with the two scenes in its build list.
     public static void Fill()
     {
+        Engine.Reset();
+        PositionTrack.instance = null;
         Engine.Scenes.Add(() => Build("Broadgate", "Position1", new Vector3(0, 0, 0), "1880",
             1, "Position2", 1940, 180, new Vector3(10, 0, 0), false, true));
         Engine.Scenes.Add(() => Build("Market Street", "Position2", new Vector3(50, 0, 0), "1940",
             0, "Position1", 1880, 90, new Vector3(50, 0, -10), true, false));
     }
 
-    static T Make<T>(string name, string tag = "Untagged") where T : Component, new()
+    public static T Make<T>(string name, string tag = "Untagged") where T : Component, new()
     {
         var obj = new GameObject(name);
         obj.tag = tag;
