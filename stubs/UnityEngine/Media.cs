@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine, not Unity: materials, sound sources, animators and the other
-// values the tour's scripts set, kept to be read back; nothing is drawn or heard.
+// Stand-in for the Unity engine, not Unity: materials, sound sources, animators, UI values and
+// scene loads, as the tour's scripts call them; values are kept to be read back, nothing is drawn or heard.
 using System;
 using System.Collections.Generic;
 using UnityEngine.Audio;
