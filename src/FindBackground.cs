@@ -23,7 +23,12 @@ public class FindBackground : MonoBehaviour
 
     public void Playsound2()
     {
-        // A switched-off object can't be found by its tag, so the one Playsound found is reused.
+        // A switched-off object can't be found by its tag, so the one Playsound found is reused;
+        // before any Playsound it is looked up.
+        if (Music == null)
+        {
+            Music = GameObject.FindGameObjectWithTag("BGMUSIC");
+        }
         Music.SetActive(true);
     }
 

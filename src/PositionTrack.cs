@@ -24,10 +24,11 @@ public class PositionTrack : MonoBehaviour
         }
         else if(instance != null)
         {
-            // Duplicates from scenes loaded later are removed, but the lines below still run on
-            // them first.
+            // Duplicates from scenes loaded later are switched off at once, so a tag lookup finds
+            // only the kept tracker, and removed at the end of the frame.
+            gameObject.SetActive(false);
             Destroy(gameObject);
- 
+            return;
         }
 
         // Applies to the first instance only, giving the starting point: Position1, 1880, looking

@@ -47,6 +47,7 @@ public class SpecialOnOff : MonoBehaviour
     private void OnTriggerExit(Collider other)
     {
         ButtonHolder.SetActive(false);
+        Music = GameObject.FindGameObjectWithTag("BGMUSIC");
         Music.GetComponent<MusicControl>().Music1930();
         TimeControls.SetActive(true);
         MainControls.GetComponent<CanvasGroup>().interactable = true;

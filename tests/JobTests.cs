@@ -385,6 +385,9 @@ public class JobTests
     public void BackgroundMusicSwitchesOffAndOn()
     {
         Tour();
+        // Switching on music that is already on changes nothing.
+        Make<FindBackground>("On").Playsound2();
+        Assert.NotNull(GameObject.FindGameObjectWithTag("BGMUSIC"));
         var find = Make<FindBackground>("Find");
         find.Playsound();
         Assert.Null(GameObject.FindGameObjectWithTag("BGMUSIC"));
