@@ -33,12 +33,12 @@ public class PointOffOn : MonoBehaviour
     private void OnTriggerEnter(Collider other)
     {
         // Both text components have to be on the one object tagged "WTFAI".
-        PlaceText GetSC = GameObject.FindGameObjectWithTag("WTFAI").GetComponent<PlaceText>();
-        TimeText GetSC2 = GameObject.FindGameObjectWithTag("WTFAI").GetComponent<TimeText>();
+        PlaceText PlaceSC = GameObject.FindGameObjectWithTag("WTFAI").GetComponent<PlaceText>();
+        TimeText TimeSC = GameObject.FindGameObjectWithTag("WTFAI").GetComponent<TimeText>();
 
-        GetSC2.changeWord(TimePeriod);
+        TimeSC.changeWord(TimePeriod);
 
-        GetSC.ChangeWord(PlaceName);
+        PlaceSC.ChangeWord(PlaceName);
 
     }
 

@@ -15,8 +15,8 @@ public class SoundPlayDestroy : MonoBehaviour
     /// </summary>
     private void Awake()
     {
-        AudioSource SirensClip = GetComponent<AudioSource>();
+        AudioSource SirensSource = GetComponent<AudioSource>();
         SirensQuiet.TransitionTo(HowQuick);
-        Destroy(Trigger, SirensClip.clip.length);
+        Destroy(Trigger, SirensSource.clip.length);
     }
 }

@@ -33,10 +33,10 @@ public class SpecialOnOff : MonoBehaviour
     private void OnTriggerEnter(Collider other)
     {
         // PlaceText and TimeText must both sit on the single object tagged WTFAI.
-        PlaceText Loca = GameObject.FindGameObjectWithTag("WTFAI").GetComponent<PlaceText>();
-        TimeText date = GameObject.FindGameObjectWithTag("WTFAI").GetComponent<TimeText>();
-        date.changeWord(TimePeriod);
-        Loca.ChangeWord(PlaceName);
+        PlaceText PlaceSC = GameObject.FindGameObjectWithTag("WTFAI").GetComponent<PlaceText>();
+        TimeText TimeSC = GameObject.FindGameObjectWithTag("WTFAI").GetComponent<TimeText>();
+        TimeSC.changeWord(TimePeriod);
+        PlaceSC.ChangeWord(PlaceName);
         Arrows.SetActive(false);
         InfoOn.SetActive(true);
         InfoSequence.GetComponent<Special_Info_Sequence>().Info1s();
