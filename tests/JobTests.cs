@@ -9,7 +9,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// One test a job of shared/JOBS.md, through the scripts on the stand-in as the example joins them.
+/// One test for each job, through the scripts on the stand-in as the example joins them.
 /// </summary>
 public class JobTests
 {
